@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// The race scene's track. The first car to cover the race length ends the race: the player's car
+/// The race scene's track. The first car to cover the race length along the track ends the race: the player's car
 /// wins and is handed to the AI, a rival's makes the player lose.
 /// </summary>
 public class TrackManager : MonoBehaviour
@@ -11,8 +11,7 @@ public class TrackManager : MonoBehaviour
 	public float _raceLength = 500;
 
 	private static TrackManager instance = null;
-	private Dictionary<Car, Vector3> _lastPositions = new Dictionary<Car, Vector3>();
-	private Dictionary<Car, float> _distances = new Dictionary<Car, float>();
+	private Dictionary<Car, Vector3> _starts = new Dictionary<Car, Vector3>();
 	private bool _isOver;
 
 	public static TrackManager GetInstance()
@@ -32,15 +31,10 @@ public class TrackManager : MonoBehaviour
 			return;
 		foreach (Car car in FindObjectsOfType<Car>())
 		{
-			Vector3 last;
-			float distance;
-			_lastPositions.TryGetValue(car, out last);
-			_distances.TryGetValue(car, out distance);
-			if (_lastPositions.ContainsKey(car))
-				distance += Vector3.Distance(last, car.transform.position);
-			_lastPositions[car] = car.transform.position;
-			_distances[car] = distance;
-			if (distance >= _raceLength)
+			if (!_starts.ContainsKey(car))
+				_starts[car] = car.transform.position;
+			// The race length is measured along the track, which runs along this object's forward.
+			if (Vector3.Dot(car.transform.position - _starts[car], transform.forward) >= _raceLength)
 			{
 				EndRace(car);
 				return;

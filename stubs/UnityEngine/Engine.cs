@@ -180,6 +180,15 @@ namespace UnityEngine
 				Send(b, "OnEnable");
 		}
 
+		/// <summary>Takes an object and its children out of the scene, as an asset that Instantiate copies.</summary>
+		public static GameObject Prefab(GameObject go)
+		{
+			objects.Remove(go);
+			foreach (Transform child in go.transform.children)
+				Prefab(child.gameObject);
+			return go;
+		}
+
 		internal static GameObject Clone(GameObject source, Transform parent)
 		{
 			GameObject clone = new GameObject(source.name);

@@ -135,6 +135,9 @@ namespace UnityEngine
 			return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 		}
 
+		/// <summary>Every component but the transform.</summary>
+		public Component[] GetComponents() { return components.Where(c => !(c is Transform) && !c.destroyed).ToArray(); }
+
 		/// <summary>Calls the method of that name on every component that has one, at any access level.</summary>
 		public void SendMessage(string methodName, object value = null)
 		{
