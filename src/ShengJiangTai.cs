@@ -66,9 +66,8 @@ public class ShengJiangTai : MonoBehaviour
 			Player player = Player.GetInstance();
 			player._NowData = GetCarDate(1001);
 
-			// The star counts set here come from separate literals and not from _xingji. For
-			// example, 1002 shows three stars while GetCarDate gives it _xingji 2. ResetPosition
-			// uses _xingji instead, so the count can change after the first swap.
+			// The star counts set here come from separate literals and not from _xingji, so each
+			// must match the car's _xingji in GetCarDate, which ResetPosition uses.
 			_xingxing1.transform.localScale = new Vector3(1,1,1);
 			_xingxing2.transform.localScale = new Vector3(0,0,0);
 			_xingxing3.transform.localScale = new Vector3(0,0,0);
@@ -106,7 +105,7 @@ public class ShengJiangTai : MonoBehaviour
 			
 			_xingxing1.transform.localScale = new Vector3(1,1,1);
 			_xingxing2.transform.localScale = new Vector3(1,1,1);
-			_xingxing3.transform.localScale = new Vector3(1,1,1);
+			_xingxing3.transform.localScale = new Vector3(0,0,0);
 			_xingxing4.transform.localScale = new Vector3(0,0,0);
 			_xingxing5.transform.localScale = new Vector3(0,0,0);
 

@@ -40,6 +40,9 @@ public class Untiy_jishu : MonoBehaviour {
 		}else{
 			p.SetNumber(1);
 		}
+		p.SetCarBool(1002);
+		p.SetCarBool(1003);
+		p.SetCarBool(1004);
 		p.SetCarBool(1005);
 		if (Application.loadedLevelName != "Garage")
 			return;

@@ -45,12 +45,13 @@ namespace UnityEngine
 				Frame(0.02f);
 		}
 
-		/// <summary>One frame: physics steps on scaled time, Start, Update, Invoke, then the end of the frame.</summary>
+		/// <summary>One frame: Start, physics steps on scaled time, Update, Invoke, then the end of the frame.</summary>
 		public static void Frame(float seconds)
 		{
 			if (Exited)
 				return;
 			Time.unscaledDeltaTime = seconds;
+			StartNew();
 			physicsTime += seconds * Time.timeScale;
 			while (physicsTime >= Time.fixedDeltaTime - 1e-5f)
 			{
@@ -63,15 +64,21 @@ namespace UnityEngine
 			}
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
+			StartNew();
+			foreach (Behaviour b in Running().Where(b => b.started))
+				Send(b, "Update");
+			RunInvokes();
+			EndFrame();
+		}
+
+		/// <summary>Start, once, before a behaviour's first physics step or Update.</summary>
+		static void StartNew()
+		{
 			foreach (Behaviour b in Running().Where(b => !b.started))
 			{
 				b.started = true;
 				Send(b, "Start");
 			}
-			foreach (Behaviour b in Running().Where(b => b.started))
-				Send(b, "Update");
-			RunInvokes();
-			EndFrame();
 		}
 
 		static Behaviour[] Running()
