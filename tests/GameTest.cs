@@ -26,6 +26,23 @@ public abstract class GameTest : IDisposable
 			Commands.Execute(line);
 	}
 
+	/// <summary>What the game prints while the commands run.</summary>
+	protected static string Output(params string[] lines)
+	{
+		StringWriter output = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(output);
+		try
+		{
+			Do(lines);
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return output.ToString();
+	}
+
 	protected static Player P { get { return Player.GetInstance(); } }
 
 	protected static GameObject Obj(string name) { return Engine.AllObjects().First(go => go.name == name); }
