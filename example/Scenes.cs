@@ -69,6 +69,14 @@ public static partial class Scenes
 		return tween;
 	}
 
+	/// <summary>A stat bar with the tween of its length.</summary>
+	static UISprite Bar(GameObject parent, int number, float duration, out TweenScale tween)
+	{
+		UISprite bar = Sprite("Bar_" + number, parent, "tiao");
+		tween = Tween<TweenScale>(bar, duration);
+		return bar;
+	}
+
 	static TweenPosition Slide(Component panel, float y)
 	{
 		TweenPosition tween = Tween<TweenPosition>(panel, 0.5f);
@@ -134,14 +142,10 @@ public static partial class Scenes
 		table._xingxing3 = Sprite("Star_3", stats, "xingxing");
 		table._xingxing4 = Sprite("Star_4", stats, "xingxing");
 		table._xingxing5 = Sprite("Star_5", stats, "xingxing");
-		table._tiao1 = Sprite("Bar_1", stats, "tiao");
-		table._tiao2 = Sprite("Bar_2", stats, "tiao");
-		table._tiao3 = Sprite("Bar_3", stats, "tiao");
-		table._tiao4 = Sprite("Bar_4", stats, "tiao");
-		table._tiao1Scale = Tween<TweenScale>(table._tiao1, 1);
-		table._tiao2Scale = Tween<TweenScale>(table._tiao2, 1);
-		table._tiao3Scale = Tween<TweenScale>(table._tiao3, 1);
-		table._tiao4Scale = Tween<TweenScale>(table._tiao4, 1);
+		table._tiao1 = Bar(stats, 1, 1, out table._tiao1Scale);
+		table._tiao2 = Bar(stats, 2, 1, out table._tiao2Scale);
+		table._tiao3 = Bar(stats, 3, 1, out table._tiao3Scale);
+		table._tiao4 = Bar(stats, 4, 1, out table._tiao4Scale);
 		table._biaoti = Sprite("Banner", stats, "");
 		table._Carsuo = Sprite("Lock", stats, "suo", 0);
 		Button("Button_Left", stats, table.OnDeleteButton);
@@ -301,14 +305,10 @@ public static partial class Scenes
 		cars.Car_4 = Obj("Car_4", showroom).transform;
 		cars.Car_5 = Obj("Car_5", showroom).transform;
 		GameObject stats = cars.gameObject;
-		cars._tiao1 = Sprite("Bar_1", stats, "tiao");
-		cars._tiao2 = Sprite("Bar_2", stats, "tiao");
-		cars._tiao3 = Sprite("Bar_3", stats, "tiao");
-		cars._tiao4 = Sprite("Bar_4", stats, "tiao");
-		cars._tiao1Scale = Tween<TweenScale>(cars._tiao1, 0.2f);
-		cars._tiao2Scale = Tween<TweenScale>(cars._tiao2, 0.2f);
-		cars._tiao3Scale = Tween<TweenScale>(cars._tiao3, 0.2f);
-		cars._tiao4Scale = Tween<TweenScale>(cars._tiao4, 0.2f);
+		cars._tiao1 = Bar(stats, 1, 0.2f, out cars._tiao1Scale);
+		cars._tiao2 = Bar(stats, 2, 0.2f, out cars._tiao2Scale);
+		cars._tiao3 = Bar(stats, 3, 0.2f, out cars._tiao3Scale);
+		cars._tiao4 = Bar(stats, 4, 0.2f, out cars._tiao4Scale);
 		cars._biaoti = Sprite("Logo", stats, "");
 		cars._dengji = Sprite("Grade", stats, "");
 		cars._biaozhiPos = Tween<TweenPosition>(Sprite("Grade_Marker", stats, "biaozhi"), 0.2f);

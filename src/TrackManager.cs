@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// The race scene's track. The first car to cover the race length along the track ends the race: the player's car
-/// wins and is handed to the AI, a rival's makes the player lose.
+/// The race scene's track. The first car to cover the race length along the track ends the race:
+/// the player's car wins and is handed to the AI, a rival's makes the player lose.
 /// </summary>
 public class TrackManager : MonoBehaviour
 {

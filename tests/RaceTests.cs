@@ -39,17 +39,6 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void NitroIsUsedCountedAndSaved()
-	{
-		P.SetItemNum(2, 2);
-		Do("load 1001", "click Button_No2");
-		Assert.Equal(60, Get<Car>("PlayerCar")._maxSpeed);
-		Assert.Equal("1", Text("Label_No2Num"));
-		Assert.Equal(1, Get<RaceCount>("TrackManager").UseNo2Count);
-		Assert.Equal(1, Saved().Nitrogen);
-	}
-
-	[Fact]
 	public void WithNoneLeftThePromptOpensAndPausesExceptInTheTutorial()
 	{
 		Do("load 1001", "click Button_No2");

@@ -35,10 +35,14 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
-	public void TheNitroBoostEnds()
+	public void NitroIsCountedAndSavedAndItsBoostEnds()
 	{
-		P.SetItemNum(2, 1);
-		Do("load 1001", "wait 2", "click Button_No2", "wait 1");
+		P.SetItemNum(2, 2);
+		Do("load 1001", "wait 2", "click Button_No2");
+		Assert.Equal("1", Text("Label_No2Num"));
+		Assert.Equal(1, Get<RaceCount>("TrackManager").UseNo2Count);
+		Assert.Equal(1, Saved().Nitrogen);
+		Do("wait 1");
 		Car car = Get<Car>("PlayerCar");
 		Assert.Equal(60, car._maxSpeed);
 		Assert.True(car._currentSpeed > 40);
@@ -48,10 +52,13 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
-	public void AMissileCrashesTheCarAheadWhichIsRepaired2sLater()
+	public void AMissileIsCountedAndCrashesTheCarAheadWhichIsRepaired2sLater()
 	{
 		P.SetItemNum(1, 1);
 		Do("load 1001", "wait 0.5", "click Button_Socket");
+		Assert.Equal("0", Text("Label_SocketNum"));
+		Assert.Equal(1, Get<RaceCount>("TrackManager").UseMissileCount);
+		Assert.Equal(0, Saved().Missile);
 		Car rival = Get<Car>("RivalCar");
 		Assert.True(rival._isCrashed);
 		Assert.True(rival._currentSpeed <= 5 && rival._acceleration < 0);
