@@ -23,7 +23,14 @@ public static class Program
 		{
 			if (line.Trim().Length > 0)
 				Console.WriteLine("> " + line.Trim());
-			Commands.Execute(line);
+			try
+			{
+				Commands.Execute(line);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("cannot do that: " + e.Message);
+			}
 		}
 		if (Engine.Exited)
 			Console.WriteLine("The game has exited.");
