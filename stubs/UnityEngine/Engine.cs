@@ -83,8 +83,7 @@ namespace UnityEngine
 
 		static Behaviour[] Running()
 		{
-			return Live().Where(go => go.activeInHierarchy).SelectMany(go => go.components).OfType<Behaviour>()
-				.Where(b => b.enabled && !b.destroyed).ToArray();
+			return Object.FindObjectsOfType<Behaviour>().Where(b => b.enabled && !b.destroyed).ToArray();
 		}
 
 		internal static void AddInvoke(MonoBehaviour target, string method, float time, float repeat)
@@ -97,14 +96,12 @@ namespace UnityEngine
 			Invocation next;
 			while (!Exited && (next = invokes.Where(i => i.due <= Time.time + 1e-4f).OrderBy(i => i.due).FirstOrDefault()) != null)
 			{
-				if (next.repeat > 0)
+				if (next.repeat > 0 && next.target)
 					next.due += next.repeat;
 				else
 					invokes.Remove(next);
 				if (next.target)
 					Send(next.target, next.method);
-				else
-					invokes.Remove(next);
 			}
 		}
 
@@ -251,7 +248,7 @@ namespace UnityEngine
 		/// <summary>Sends a message to every live object that has a component of that type name.</summary>
 		public static void SendToType(string typeName, string method, object arg)
 		{
-			foreach (Component c in Live().Where(go => go.activeInHierarchy).SelectMany(go => go.components).Where(c => c.GetType().Name == typeName).ToArray())
+			foreach (Component c in Object.FindObjectsOfType<Component>().Where(c => c.GetType().Name == typeName))
 				Send(c, method, arg);
 		}
 

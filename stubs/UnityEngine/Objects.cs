@@ -37,7 +37,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
+			GameObject source = GameObjectOf(original);
 			GameObject clone = Engine.Clone(source, null);
 			clone.name = source.name + "(Clone)";
 			clone.transform.position = position;
@@ -57,8 +57,7 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject go = target is Component ? ((Component)target).gameObject : (GameObject)target;
-			go.transform.root.gameObject.keep = true;
+			GameObjectOf(target).transform.root.gameObject.keep = true;
 		}
 
 		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
@@ -67,6 +66,8 @@ namespace UnityEngine
 		{
 			return Engine.Live().Where(go => go.activeInHierarchy).SelectMany(go => go.components).OfType<T>().ToArray();
 		}
+
+		static GameObject GameObjectOf(Object o) { return o is Component ? ((Component)o).gameObject : (GameObject)o; }
 
 		internal Object Copy() { return (Object)MemberwiseClone(); }
 	}
