@@ -99,7 +99,9 @@ public class GarageTests : GameTest
 	[Fact]
 	public void TheTurntableStepsToTheNextCarAndSavesIt()
 	{
-		Do("load Garage", "click Button_Right");
+		Do("load Garage", "wait 0.3");
+		Assert.Equal(new Vector3(0.3f, 1, 1), Obj("Bar_1").transform.localScale);
+		Do("click Button_Right");
 		Assert.Equal(new[] { 1002, 1002 }, new[] { Saved()._id, P.Id });
 		Assert.True(Shown("Button_GoumaiCar"));
 		Assert.False(Shown("Button_Xuanzeditu"));

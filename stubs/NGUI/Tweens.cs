@@ -1,6 +1,7 @@
 // Small working replacement of NGUI's tweens (global namespace, as NGUI is), written for this
 // project from what its scripts call: each moves its own object's transform or widget alpha from
-// "from" to "to" over "duration", on unscaled time, and switches itself off at the end.
+// "from" to "to" over "duration", on unscaled time, takes its first step when played, and
+// switches itself off at the end.
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
@@ -17,9 +18,9 @@ public abstract class UITweener : MonoBehaviour
 			enabled = false;
 	}
 
-	public void PlayForward() { mDirection = 1; enabled = true; }
+	public void PlayForward() { mDirection = 1; enabled = true; Update(); }
 
-	public void PlayReverse() { mDirection = -1; enabled = true; }
+	public void PlayReverse() { mDirection = -1; enabled = true; Update(); }
 
 	public void ResetToBeginning()
 	{
