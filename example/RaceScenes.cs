@@ -25,7 +25,7 @@ public static partial class Scenes
 		manager.AddComponent<TrackManager>()._raceLength = 500;
 		manager.AddComponent<RaceCount>();
 
-		GameObject ui = Obj("UI Root");
+		GameObject ui = Obj("UI Root", null, 0, 0, UIRootScale);
 		RaceUI raceUI = Add<RaceUI>("RaceUI", ui);
 		raceUI._steerSensitive = 0.5f;
 		raceUI._uiSteer = Add<UISlider>("Slider_Steer", ui);

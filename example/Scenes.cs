@@ -6,6 +6,9 @@ using UnityEngine;
 
 public static partial class Scenes
 {
+	/// <summary>NGUI's UI Root scales its widgets' pixels to world units, here for a 720 pixel high screen.</summary>
+	const float UIRootScale = 2f / 720;
+
 	public static void Build(string name)
 	{
 		if (name == "Menu")
@@ -95,7 +98,7 @@ public static partial class Scenes
 		player._Listener = Add<AudioListener>("Listener", playerObject);
 		player._light = Add<Light>("Light", playerObject);
 
-		GameObject ui = Obj("UI Root");
+		GameObject ui = Obj("UI Root", null, 0, 0, UIRootScale);
 		StartGame start = Add<StartGame>("StartGame", ui);
 		start.gameObject.AddComponent<GameDataManager>();
 		InitGuanKa init = Add<InitGuanKa>("InitGuanKa", ui);
@@ -111,7 +114,7 @@ public static partial class Scenes
 
 	static void Garage()
 	{
-		GameObject ui = Obj("UI Root");
+		GameObject ui = Obj("UI Root", null, 0, 0, UIRootScale);
 		UILabel danqi = Label("Label_DanQi", ui);
 		UILabel daodan = Label("Label_DaoDan", ui);
 
@@ -295,7 +298,7 @@ public static partial class Scenes
 
 	static void CanCarage()
 	{
-		GameObject ui = Obj("UI Root");
+		GameObject ui = Obj("UI Root", null, 0, 0, UIRootScale);
 		GenghuanCar cars = Add<GenghuanCar>("GenghuanCar", ui);
 		cars.gameObject.AddComponent<GameDataManager>();
 		GameObject showroom = Obj("Showroom");
@@ -324,7 +327,7 @@ public static partial class Scenes
 
 	static void Map()
 	{
-		GameObject ui = Obj("UI Root");
+		GameObject ui = Obj("UI Root", null, 0, 0, UIRootScale);
 		Untiy_ditu map = Add<Untiy_ditu>("Untiy_ditu", ui);
 		map.pSprite = Sprite("Button_BuyDiTu", ui, "goumaiditu");
 		map.OemAction = Slide(Panel("Panel_BuyDiTu", ui, 3000), 3000);

@@ -13,18 +13,18 @@ public class InitGuanKa : MonoBehaviour {
 		if(Screen.width >=1920)
 		{
 			Vector2 vec2;
-			vec2.x = Button_kaishi.transform.position.x;
-			vec2.y = Button_kaishi.transform.position.y - 100;
+			vec2.x = Button_kaishi.transform.localPosition.x;
+			vec2.y = Button_kaishi.transform.localPosition.y - 100;
 			Button_kaishi.transform.localPosition = vec2;
 
 			Vector2 vec3;
-			vec3.x = Button_libao.transform.position.x;
-			vec3.y = Button_libao.transform.position.y - 100;
+			vec3.x = Button_libao.transform.localPosition.x;
+			vec3.y = Button_libao.transform.localPosition.y - 100;
 			Button_libao.transform.localPosition = vec3;
 
 			Vector2 vec4;
-			vec4.x = _huadongtiao.transform.position.x + 100;
-			vec4.y = _huadongtiao.transform.position.y;
+			vec4.x = _huadongtiao.transform.localPosition.x + 100;
+			vec4.y = _huadongtiao.transform.localPosition.y;
 			_huadongtiao.transform.localPosition = vec4;
 		}
 	}

@@ -212,10 +212,36 @@ namespace UnityEngine
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 
+		/// <summary>The scale from this transform's space to the world, as Unity's lossyScale.</summary>
+		Vector3 lossyScale
+		{
+			get
+			{
+				Vector3 s = m_Parent == null ? Vector3.one : m_Parent.lossyScale;
+				return new Vector3(s.x * localScale.x, s.y * localScale.y, s.z * localScale.z);
+			}
+		}
+
 		public Vector3 position
 		{
-			get { return m_Parent == null ? localPosition : m_Parent.position + m_Parent.rotation * localPosition; }
-			set { localPosition = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * (value - m_Parent.position); }
+			get
+			{
+				if (m_Parent == null)
+					return localPosition;
+				Vector3 s = m_Parent.lossyScale;
+				return m_Parent.position + m_Parent.rotation * new Vector3(s.x * localPosition.x, s.y * localPosition.y, s.z * localPosition.z);
+			}
+			set
+			{
+				if (m_Parent == null)
+				{
+					localPosition = value;
+					return;
+				}
+				Vector3 s = m_Parent.lossyScale;
+				Vector3 local = Quaternion.Inverse(m_Parent.rotation) * (value - m_Parent.position);
+				localPosition = new Vector3(local.x / s.x, local.y / s.y, local.z / s.z);
+			}
 		}
 
 		public Quaternion rotation
