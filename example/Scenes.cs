@@ -139,6 +139,7 @@ public static partial class Scenes
 		table.Car_2 = Obj("Car_2", turntable);
 		table.Car_3 = Obj("Car_3", turntable);
 		table.Car_4 = Obj("Car_4", turntable);
+		table.Car_5 = Obj("Car_5", turntable);
 		GameObject stats = table.gameObject;
 		table._xingxing1 = Sprite("Star_1", stats, "xingxing");
 		table._xingxing2 = Sprite("Star_2", stats, "xingxing");

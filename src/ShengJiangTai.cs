@@ -11,6 +11,7 @@ public class ShengJiangTai : MonoBehaviour
 	public GameObject Car_2;
 	public GameObject Car_3;
 	public GameObject Car_4;
+	public GameObject Car_5;
 
 	public UISprite _xingxing1;
 	public UISprite _xingxing2;
@@ -59,8 +60,8 @@ public class ShengJiangTai : MonoBehaviour
 		OnCallback ();
 		GameDataManager gdm = this.gameObject.GetComponent<GameDataManager>();
 		
-		// Only ids 1001 to 1004 are handled here. Any other saved id, 1005 included, leaves
-		// _NowData, stars, bars and cars as they were before Start.
+		// Only ids 1001 to 1005 are handled here. Any other saved id leaves _NowData, stars, bars
+		// and cars as they were before Start.
 		if(gdm.gameData._id == 1001)
 		{
 			Player player = Player.GetInstance();
@@ -97,6 +98,7 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -1000f, -0.5f);
 			Car_3.transform.position = new Vector3 (0.5f, -1000f, -0.5f);
 			Car_4.transform.position = new Vector3 (0, -1000f, -0.5f);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 		}
 		else if(gdm.gameData._id == 1002)
 		{
@@ -125,6 +127,7 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -0.17f, 0);
 			Car_3.transform.position = new Vector3 (0.5f, -1000f, -0.5f);
 			Car_4.transform.position = new Vector3 (0, -1000f, -0.5f);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 
 			// The lock flags are read from Player here. The button handlers and OnSetlock read
 			// them from gdm.gameData, so the two must be kept in step.
@@ -165,6 +168,7 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -1000f, 0);
 			Car_3.transform.position = new Vector3 (0.5f, -0.17f, -0.5f);
 			Car_4.transform.position = new Vector3 (0, -1000f, -0.5f);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 			
 			if(player.pCarlock_three == false)
 			{
@@ -203,8 +207,48 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -1000f, 0);
 			Car_3.transform.position = new Vector3 (0.5f, -1000f, -0.5f);
 			Car_4.transform.position = new Vector3 (0, -0.17f, 0);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 			
 			if(player.pCarlock_four == false)
+			{
+				_Xuanzeditu.transform.localScale = new Vector3(0,0,0);
+				_GoumaiCar.transform.localScale = new Vector3(1,1,1);
+			}
+			else
+			{
+				_Xuanzeditu.transform.localScale = new Vector3(1,1,1);
+				_GoumaiCar.transform.localScale = new Vector3(0,0,0);
+			}
+		}
+		else if(gdm.gameData._id == 1005)
+		{
+			Player player = Player.GetInstance();
+			player._NowData = GetCarDate(1005);
+			
+			_xingxing1.transform.localScale = new Vector3(1,1,1);
+			_xingxing2.transform.localScale = new Vector3(1,1,1);
+			_xingxing3.transform.localScale = new Vector3(1,1,1);
+			_xingxing4.transform.localScale = new Vector3(1,1,1);
+			_xingxing5.transform.localScale = new Vector3(1,1,1);
+			
+			float jiasu = player._NowData._jiasu;
+			float Maxjiasu = player._NowData._Maxjiasu;
+			float caokong = player._NowData._caokong;
+			float danqi = player._NowData._danqi;
+			_tiao1.transform.localScale = new Vector3(jiasu,1,1);
+			_tiao2.transform.localScale = new Vector3(Maxjiasu,1,1);
+			_tiao3.transform.localScale = new Vector3(caokong,1,1);
+			_tiao4.transform.localScale = new Vector3(danqi,1,1);
+
+			//---赛车模型---
+			_biaoti.spriteName = "lanbo";
+			Car_1.transform.position = new Vector3 (0, -1000f, 0);
+			Car_2.transform.position = new Vector3 (0, -1000f, 0);
+			Car_3.transform.position = new Vector3 (0.5f, -1000f, -0.5f);
+			Car_4.transform.position = new Vector3 (0, -1000f, 0);
+			Car_5.transform.position = new Vector3 (0, -0.17f, 0);
+			
+			if(player.pCarlock_five == false)
 			{
 				_Xuanzeditu.transform.localScale = new Vector3(0,0,0);
 				_GoumaiCar.transform.localScale = new Vector3(1,1,1);
@@ -694,9 +738,7 @@ public class ShengJiangTai : MonoBehaviour
 		player._NowData._danqi = newData._danqi;
 		GameDataManager gdm = this.gameObject.GetComponent<GameDataManager>();
 		
-		// Car 1005 only gets a banner, and that banner is the same as 1004's. No model is moved,
-		// so the previous car stays visible. Car_3 is also placed with x and z mirrored compared
-		// with Start.
+		// Car_3 is placed with x and z mirrored compared with Start.
 		if(gdm.gameData._id == 1001)
 		{
 			_biaoti.spriteName = "jieda";
@@ -705,6 +747,7 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -1000f, 0);
 			Car_3.transform.position = new Vector3 (-0.5f, -1000f, 0.5f);
 			Car_4.transform.position = new Vector3 (0, -1000f, 0);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 		}
 		else if(gdm.gameData._id == 1002)
 		{
@@ -714,6 +757,7 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -3.72f, 0);
 			Car_3.transform.position = new Vector3 (-0.5f, -1000f, 0.5f);
 			Car_4.transform.position = new Vector3 (0, -1000f, 0);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 		}
 		else if(gdm.gameData._id == 1003)
 		{
@@ -723,6 +767,7 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -1000f, 0);
 			Car_3.transform.position = new Vector3 (-0.5f, -3.72f, 0.5f);
 			Car_4.transform.position = new Vector3 (0, -1000f, 0);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 		}
 		else if(gdm.gameData._id == 1004)
 		{
@@ -732,11 +777,17 @@ public class ShengJiangTai : MonoBehaviour
 			Car_2.transform.position = new Vector3 (0, -1000f, 0);
 			Car_3.transform.position = new Vector3 (-0.5f, -1000f, 0.5f);
 			Car_4.transform.position = new Vector3 (0, -3.72f, 0);
+			Car_5.transform.position = new Vector3 (0, -1000f, 0);
 		}
 		else if(gdm.gameData._id == 1005)
 		{
-			_biaoti.spriteName = "aodiR8";
+			_biaoti.spriteName = "lanbo";
 			
+			Car_1.transform.position = new Vector3 (0, -1000f, 0);
+			Car_2.transform.position = new Vector3 (0, -1000f, 0);
+			Car_3.transform.position = new Vector3 (-0.5f, -1000f, 0.5f);
+			Car_4.transform.position = new Vector3 (0, -1000f, 0);
+			Car_5.transform.position = new Vector3 (0, -3.72f, 0);
 		}
 	}
 }

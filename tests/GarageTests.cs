@@ -123,8 +123,16 @@ public class GarageTests : GameTest
 		Assert.Equal(1005, Saved()._id);
 		Do("click Button_Left", "wait 2");
 		Assert.Equal(1005, Saved()._id);
+		Assert.Equal("lanbo", SpriteName("Banner"));
+		Assert.Equal(-1000, Obj("Car_1").transform.position.y);
 		Do("wait 0.1", "click Button_Right");
 		Assert.Equal(1001, Saved()._id);
+
+		Restart(d => d._id = 1005);
+		Do("load Garage", "wait 0.3");
+		Assert.True(Shown("Star_5"));
+		Assert.Equal(0.85f, Obj("Bar_1").transform.localScale.x, 2);
+		Assert.Equal(-0.17f, Obj("Car_5").transform.position.y, 2);
 	}
 
 	[Fact]
