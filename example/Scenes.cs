@@ -267,8 +267,8 @@ public static partial class Scenes
 		lights.sprite = Sprite("Light_1", lights.gameObject, "deng_1").gameObject;
 		lights.sprite2 = Sprite("Light_2", lights.gameObject, "deng_1").gameObject;
 		lights.sprite.GetComponent<UISprite>().atlas = lights.sprite2.GetComponent<UISprite>().atlas = atlas;
-		wwweeee bar = Add<wwweeee>("wwweeee", ui);
-		bar._scale = Tween<TweenScale>(Sprite("Bar_wwweeee", bar.gameObject, "tiao"), 1);
+		GrowBarToHalf bar = Add<GrowBarToHalf>("GrowBarToHalf", ui);
+		bar._scale = Tween<TweenScale>(Sprite("HalfBar", bar.gameObject, "tiao"), 1);
 		xiangche1 list = Add<xiangche1>("xiangche1", ui);
 		list.pl = Obj("List", list.gameObject);
 		list.ww1 = Obj("Item_1", list.gameObject, 0, 30);

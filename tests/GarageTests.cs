@@ -235,7 +235,7 @@ public class GarageTests : GameTest
 		Assert.NotEqual(frame, SpriteName("Light_1"));
 		Assert.Equal(SpriteName("Light_1"), SpriteName("Light_2"));
 		Do("wait 0.8");
-		Assert.Equal(0.5f, Obj("Bar_wwweeee").transform.localScale.x, 2);
+		Assert.Equal(0.5f, Obj("HalfBar").transform.localScale.x, 2);
 
 		Do("drag xiangche1 3");
 		Assert.Equal(10, Y("List"));

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class wwweeee : MonoBehaviour {
+public class GrowBarToHalf : MonoBehaviour {
 	public TweenScale _scale;
 
 	void Start () {
