@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Xml.Serialization;
 
 /// <summary>
 /// Drives the car selection screen. The saved _id picks which of the five cars is shown, with its
@@ -55,7 +54,6 @@ public class GenghuanCar : MonoBehaviour
         // Load must run before gameData is read, or the screen shows whatever the component held
         // before.
         _GameDataManager.Load();
-        int _idTemp = _GameDataManager.gameData._id;
 
         //废板子1009
         if (_GameDataManager.gameData._Jishu == true)
@@ -70,10 +68,10 @@ public class GenghuanCar : MonoBehaviour
 
             //属性条
             Player _PlayerTemp = Player.GetInstance();
-            // Start sets _NowData to a fresh copy from GetCarDate. SetShuXing later copies values
+            // Start sets _NowData to a fresh copy from GetCarData. SetShuXing later copies values
             // into this object field by field, so the tweens can read the previous car from it
             // first.
-            _PlayerTemp._NowData = GetCarDate(1001);
+            _PlayerTemp._NowData = GetCarData(1001);
 
             float _jiasu = _PlayerTemp._NowData._jiasu;
             float _Maxjiasu = _PlayerTemp._NowData._Maxjiasu;
@@ -113,7 +111,7 @@ public class GenghuanCar : MonoBehaviour
         {
             //属性条
             Player _PlayerTemp = Player.GetInstance();
-            _PlayerTemp._NowData = GetCarDate(1002);
+            _PlayerTemp._NowData = GetCarData(1002);
 
             float _jiasu = _PlayerTemp._NowData._jiasu;
             float _Maxjiasu = _PlayerTemp._NowData._Maxjiasu;
@@ -159,7 +157,7 @@ public class GenghuanCar : MonoBehaviour
         {
             //属性条
             Player _PlayerTemp = Player.GetInstance();
-            _PlayerTemp._NowData = GetCarDate(1003);
+            _PlayerTemp._NowData = GetCarData(1003);
 
             float _jiasu = _PlayerTemp._NowData._jiasu;
             float _Maxjiasu = _PlayerTemp._NowData._Maxjiasu;
@@ -205,7 +203,7 @@ public class GenghuanCar : MonoBehaviour
         {
             //属性条
             Player _PlayerTemp = Player.GetInstance();
-            _PlayerTemp._NowData = GetCarDate(1004);
+            _PlayerTemp._NowData = GetCarData(1004);
 
             float _jiasu = _PlayerTemp._NowData._jiasu;
             float _Maxjiasu = _PlayerTemp._NowData._Maxjiasu;
@@ -251,7 +249,7 @@ public class GenghuanCar : MonoBehaviour
         {
             //属性条
             Player _PlayerTemp = Player.GetInstance();
-            _PlayerTemp._NowData = GetCarDate(1005);
+            _PlayerTemp._NowData = GetCarData(1005);
 
             float _jiasu = _PlayerTemp._NowData._jiasu;
             float _Maxjiasu = _PlayerTemp._NowData._Maxjiasu;
@@ -758,11 +756,8 @@ public class GenghuanCar : MonoBehaviour
 
 
 
-        CarData _CarDataTemp = new CarData();
-
-        // Target stats come from Player.Id, which the caller has just set. The CarData created on
-        // the line above is replaced straight away.
-        _CarDataTemp = GetCarDate(_PlayerTemp.Id);
+        // Target stats come from Player.Id, which the caller has just set.
+        CarData _CarDataTemp = GetCarData(_PlayerTemp.Id);
 
 
         //属性条曲线 
@@ -832,9 +827,9 @@ public class GenghuanCar : MonoBehaviour
 
 
     //得到跑车属性值
-    CarData GetCarDate(int id)
+    CarData GetCarData(int id)
     {
-        CarData _StaticCarDate = new CarData();
+        CarData _StaticCarData = new CarData();
 
 
         //车辆参数
@@ -842,13 +837,13 @@ public class GenghuanCar : MonoBehaviour
         if (id == 1001)
         {
             //基本属性
-            _StaticCarDate._xingji = 1;
+            _StaticCarData._xingji = 1;
             // Changing a value here changes both the bar length and the tween target, since both
             // read from this table.
-            _StaticCarDate._jiasu = 0.3f;
-            _StaticCarDate._Maxjiasu = 0.35f;
-            _StaticCarDate._caokong = 0.2f;
-            _StaticCarDate._danqi = 0.4f;
+            _StaticCarData._jiasu = 0.3f;
+            _StaticCarData._Maxjiasu = 0.35f;
+            _StaticCarData._caokong = 0.2f;
+            _StaticCarData._danqi = 0.4f;
 
         }
 
@@ -856,45 +851,45 @@ public class GenghuanCar : MonoBehaviour
         else if (id == 1002)
         {
             //基本属性
-            _StaticCarDate._xingji = 2;
-            _StaticCarDate._jiasu = 0.5f;
-            _StaticCarDate._Maxjiasu = 0.55f;
-            _StaticCarDate._caokong = 0.3f;
-            _StaticCarDate._danqi = 0.55f;
+            _StaticCarData._xingji = 2;
+            _StaticCarData._jiasu = 0.5f;
+            _StaticCarData._Maxjiasu = 0.55f;
+            _StaticCarData._caokong = 0.3f;
+            _StaticCarData._danqi = 0.55f;
         }
         //1003
         else if (id == 1003)
         {
             //基本属性
-            _StaticCarDate._xingji = 3;
-            _StaticCarDate._jiasu = 0.52f;
-            _StaticCarDate._Maxjiasu = 0.6f;
-            _StaticCarDate._caokong = 0.4f;
-            _StaticCarDate._danqi = 0.58f;
+            _StaticCarData._xingji = 3;
+            _StaticCarData._jiasu = 0.52f;
+            _StaticCarData._Maxjiasu = 0.6f;
+            _StaticCarData._caokong = 0.4f;
+            _StaticCarData._danqi = 0.58f;
 
         }
         //1004
         else if (id == 1004)
         {
             //基本属性
-            _StaticCarDate._xingji = 4;
-            _StaticCarDate._jiasu = 0.7f;
-            _StaticCarDate._Maxjiasu = 0.8f;
-            _StaticCarDate._caokong = 0.6f;
-            _StaticCarDate._danqi = 0.85f;
+            _StaticCarData._xingji = 4;
+            _StaticCarData._jiasu = 0.7f;
+            _StaticCarData._Maxjiasu = 0.8f;
+            _StaticCarData._caokong = 0.6f;
+            _StaticCarData._danqi = 0.85f;
         }
         //1005
         else if (id == 1005)
         {
             //基本属性
-            _StaticCarDate._xingji = 5;
-            _StaticCarDate._jiasu = 0.85f;
-            _StaticCarDate._Maxjiasu = 0.9f;
-            _StaticCarDate._caokong = 0.7f;
-            _StaticCarDate._danqi = 0.95f;
+            _StaticCarData._xingji = 5;
+            _StaticCarData._jiasu = 0.85f;
+            _StaticCarData._Maxjiasu = 0.9f;
+            _StaticCarData._caokong = 0.7f;
+            _StaticCarData._danqi = 0.95f;
 
         }
 
-        return _StaticCarDate;
+        return _StaticCarData;
     }
 }

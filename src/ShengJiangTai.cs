@@ -65,10 +65,10 @@ public class ShengJiangTai : MonoBehaviour
 		if(gdm.gameData._id == 1001)
 		{
 			Player player = Player.GetInstance();
-			player._NowData = GetCarDate(1001);
+			player._NowData = GetCarData(1001);
 
 			// The star counts set here come from separate literals and not from _xingji, so each
-			// must match the car's _xingji in GetCarDate, which ResetPosition uses.
+			// must match the car's _xingji in GetCarData, which ResetPosition uses.
 			_xingxing1.transform.localScale = new Vector3(1,1,1);
 			_xingxing2.transform.localScale = new Vector3(0,0,0);
 			_xingxing3.transform.localScale = new Vector3(0,0,0);
@@ -103,7 +103,7 @@ public class ShengJiangTai : MonoBehaviour
 		else if(gdm.gameData._id == 1002)
 		{
 			Player player = Player.GetInstance();
-			player._NowData = GetCarDate(1002);
+			player._NowData = GetCarData(1002);
 			
 			_xingxing1.transform.localScale = new Vector3(1,1,1);
 			_xingxing2.transform.localScale = new Vector3(1,1,1);
@@ -145,7 +145,7 @@ public class ShengJiangTai : MonoBehaviour
 		else if(gdm.gameData._id == 1003)
 		{
 			Player player = Player.GetInstance();
-			player._NowData = GetCarDate(1003);
+			player._NowData = GetCarData(1003);
 			
 			_xingxing1.transform.localScale = new Vector3(1,1,1);
 			_xingxing2.transform.localScale = new Vector3(1,1,1);
@@ -184,7 +184,7 @@ public class ShengJiangTai : MonoBehaviour
 		else if(gdm.gameData._id == 1004)
 		{
 			Player player = Player.GetInstance();
-			player._NowData = GetCarDate(1004);
+			player._NowData = GetCarData(1004);
 			
 			_xingxing1.transform.localScale = new Vector3(1,1,1);
 			_xingxing2.transform.localScale = new Vector3(1,1,1);
@@ -223,7 +223,7 @@ public class ShengJiangTai : MonoBehaviour
 		else if(gdm.gameData._id == 1005)
 		{
 			Player player = Player.GetInstance();
-			player._NowData = GetCarDate(1005);
+			player._NowData = GetCarData(1005);
 			
 			_xingxing1.transform.localScale = new Vector3(1,1,1);
 			_xingxing2.transform.localScale = new Vector3(1,1,1);
@@ -289,7 +289,7 @@ public class ShengJiangTai : MonoBehaviour
 		
 
 			// If the stored id is below 1001, none of these branches run. _BianHuanId then stays
-			// 0, GetCarDate(0) returns zero stats, and ResetPosition collapses the bars and clears
+			// 0, GetCarData(0) returns zero stats, and ResetPosition collapses the bars and clears
 			// the stars.
 			if(Id > 1001)
 			{
@@ -484,7 +484,7 @@ public class ShengJiangTai : MonoBehaviour
 	/// Returns fixed stats for each id. For an unknown id, including 0, it returns a default
 	/// CarData, so _xingji is 0 and all bars are 0, which ResetPosition shows as no stars.
 	/// </summary>
-	CarData GetCarDate(int id)
+	CarData GetCarData(int id)
 	{
 		CarData data = new CarData();
 		if(id == 1001)
@@ -655,10 +655,9 @@ public class ShengJiangTai : MonoBehaviour
 		_tiao4.transform.localScale = new Vector3 (danqi, 1, 1);
 
 		//---计算新车属性条显示
-		CarData newData = new CarData ();
 		// This uses _BianHuanId and not the saved _id. If OnCallback from an earlier swap has
 		// already reset the id to 0, this yields zero stats.
-		newData = GetCarDate (_BianHuanId);
+		CarData newData = GetCarData (_BianHuanId);
 
 		//----根据车辆等级  刷新星星显示
 		int Xingji = newData._xingji;
