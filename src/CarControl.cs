@@ -29,7 +29,7 @@ public class CarControl : MonoBehaviour
 		_lastPosition=_carTransform.position;
 		
 		_car=GetComponent<Car>();
-		_carMesh=_carTransform.FindChild("MeshTransform").GetComponent<Transform>();
+		_carMesh=_carTransform.FindChild("MeshTransform");
 		_wheelFL=_car._wheelFL.GetComponent<CarWheel>();
 		_wheelFR=_car._wheelFR.GetComponent<CarWheel>();
 		_wheelBL=_car._wheelBL.GetComponent<CarWheel>();
@@ -91,12 +91,12 @@ public class CarControl : MonoBehaviour
 		_currentCarDirection=HelperTools.RotateVector3(_currentCarDirection,elapsedAngle);
 		
 		// Above half of max speed, turning costs speed. Example: acceleration 1, wheel angle 4
-		// gives deTaAcc 1 - 1/4 = 0.75; angles of 1 or less give 0.
+		// gives deltaAcc 1 - 1/4 = 0.75; angles of 1 or less give 0.
 		if(_car._currentSpeed>_car._maxSpeed*0.5f)
 		{
-			float deTaAcc=_car._acceleration-_car._acceleration/Mathf.Clamp(Mathf.Abs(_wheelFL._currentWheelAngle),1,_wheelFL._maxWheelAngle);
+			float deltaAcc=_car._acceleration-_car._acceleration/Mathf.Clamp(Mathf.Abs(_wheelFL._currentWheelAngle),1,_wheelFL._maxWheelAngle);
 			
-			_car._currentSpeed-=Mathf.Abs(elapsedAngle*0.5f)*0.8f+deTaAcc;
+			_car._currentSpeed-=Mathf.Abs(elapsedAngle*0.5f)*0.8f+deltaAcc;
 		}
 	}
 	
@@ -131,8 +131,7 @@ public class CarControl : MonoBehaviour
 	{
         // The ray starts 30 above the car and reaches 20 below it, and it hits only the Track
         // layer.
-        if (Physics.Raycast(_carTransform.position + Vector3.up * 30, Vector3.down, out hit, 50.0f, 1 << LayerMask.NameToLayer("Track")
-            ) == true)
+        if (Physics.Raycast(_carTransform.position + Vector3.up * 30, Vector3.down, out hit, 50.0f, 1 << LayerMask.NameToLayer("Track")))
 		{
 			_carTransform.position=new Vector3(_carTransform.position.x,hit.point.y+0.1f,_carTransform.position.z);
 		}

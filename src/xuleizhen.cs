@@ -28,11 +28,11 @@ public class xuleizhen : MonoBehaviour
 		{
 			Debug.Log ("----11111");
 			isAnimation = true;
-			UISpriteAnimation ua = sprite.AddComponent<UISpriteAnimation>() as UISpriteAnimation;
+			UISpriteAnimation ua = sprite.AddComponent<UISpriteAnimation>();
 			// Four frames per second on both sprites keeps them in step.
 			ua.framesPerSecond = 4;
 
-			UISpriteAnimation ua2 = sprite2.AddComponent<UISpriteAnimation>() as UISpriteAnimation;
+			UISpriteAnimation ua2 = sprite2.AddComponent<UISpriteAnimation>();
 			ua2.framesPerSecond = 4;
 		}
 	}
