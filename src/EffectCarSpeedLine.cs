@@ -29,7 +29,7 @@ public class EffectCarSpeedLine : MonoBehaviour
 		}
 		if(_isPlay)
 		{			
-			//current alpha is float that is deTa speed between maxspeed
+			//current alpha is float that is delta speed between maxspeed
 			m_CurrentAlpha = Mathf.Clamp((currentSpeed_-showSpeed_)/maxSpeed_,0,0.5f);
 		}
 	}

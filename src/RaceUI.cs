@@ -3,9 +3,6 @@ using UnityEngine;
 public class RaceUI : MonoBehaviour 
 {
 	/// 汽车控制变量
-	/// <summary>
-	/// The U i steer.
-	/// </summary>
 	public UISlider _uiSteer;
 	public Transform _steerSprite;
 	public Transform _steerCenter;
@@ -107,22 +104,22 @@ public class RaceUI : MonoBehaviour
 	
 	private void ApplyUISteer()
 	{
-		float delt = 0.0f;
+		float delta = 0.0f;
 		// While the screen is held, the first touch (or mouse X in the editor) turns the wheels
 		// step by step. When released, device tilt sets the angle directly.
 		if (Input.GetMouseButton(0))
 		{
 			if(Input.touchCount > 0)
 			{
-				delt = Input.GetTouch(0).deltaPosition.x;
+				delta = Input.GetTouch(0).deltaPosition.x;
 			}
 			else
 			{
-				delt = Input.GetAxis("Mouse X");
+				delta = Input.GetAxis("Mouse X");
 			}
 			
-			_wheelFL._currentWheelAngle += delt * _steerSensitive;
-			_wheelFR._currentWheelAngle += delt * _steerSensitive;
+			_wheelFL._currentWheelAngle += delta * _steerSensitive;
+			_wheelFR._currentWheelAngle += delta * _steerSensitive;
 		}
 		else
 		{

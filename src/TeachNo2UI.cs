@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class TeachNo2UI : MonoBehaviour 
 {
-	/// <summary>
-	/// the no2 h.
-	/// </summary>
 	public No2UI _no2;
 	
 	void OnEnable()
