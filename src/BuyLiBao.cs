@@ -54,11 +54,9 @@ public class BuyLiBao : MonoBehaviour {
 			p.SetItemNum(2, 10);
 			
 			//导弹
-			int _DaoDan = p._Missile;
-			_daodan.text = _DaoDan.ToString();
+			_daodan.text = p._Missile.ToString();
 			//氮气
-			int _DanQi = p._Nitrogen;
-			_danqi.text = _DanQi.ToString();
+			_danqi.text = p._Nitrogen.ToString();
 			
 			//记录
 			if (p._Newbie_buy)
@@ -78,11 +76,9 @@ public class BuyLiBao : MonoBehaviour {
 			p.SetItemNum(2, 2);
 			
 			//导弹
-			int _DaoDan = p._Missile;
-			_daodan.text = _DaoDan.ToString();
+			_daodan.text = p._Missile.ToString();
 			//氮气
-			int _DanQi = p._Nitrogen;
-			_danqi.text = _DanQi.ToString();
+			_danqi.text = p._Nitrogen.ToString();
 			
 			//记录
 			if (p._Newbie_buy)

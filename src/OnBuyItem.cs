@@ -47,8 +47,7 @@ public class OnBuyItem : MonoBehaviour {
 				FindObjectOfType<SocketUI> ().AddSocket (1);
 			}
 			p.SetItemNum (1, 1);
-			int danshu = p._Missile;
-			_daodan.text = danshu.ToString ();
+			_daodan.text = p._Missile.ToString ();
 			
 			
 			pItemPanel.transform.localPosition = new Vector3 (0, -2000f, 0);
@@ -73,8 +72,7 @@ public class OnBuyItem : MonoBehaviour {
 				FindObjectOfType<No2UI>().AddNo2(1);
 			}
 			p.SetItemNum(2,1);
-			int danshu = p._Nitrogen;
-			_danqi.text =danshu.ToString();
+			_danqi.text =p._Nitrogen.ToString();
 			
 			pItemPanel.transform.localPosition = new Vector3(0,-2000f,0);
 			Time.timeScale = 1.0f;

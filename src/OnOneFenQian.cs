@@ -28,11 +28,9 @@ public class OnOneFenQian : MonoBehaviour {
 			p._Newbie_buy = true;
 			p.SetNumber(2);
 			
-			int danshu = p._Missile;
-			_daodan.text =danshu.ToString();
+			_daodan.text =p._Missile.ToString();
 			
-			int qishu = p._Nitrogen;
-			_danqi.text = qishu.ToString();
+			_danqi.text = p._Nitrogen.ToString();
 			onefenqian.transform.localPosition = new Vector3(0,2000,0);
 		}
 

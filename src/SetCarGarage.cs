@@ -22,8 +22,7 @@ public class SetCarGarage : MonoBehaviour {
     {
         // Displays wider than 1900 load the large-screen level selection; exactly 1900 or less
         // gets the standard scene.
-        float x = Player.GetInstance().WindowSize;
-        if (x > 1900)
+        if (Player.GetInstance().WindowSize > 1900)
         {
             Application.LoadLevel("guankaScene2"); 
 

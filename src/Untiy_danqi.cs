@@ -12,9 +12,8 @@ public class Untiy_danqi : MonoBehaviour {
 		print ("购买氮气回调   成功！");
 		Player p = Player.GetInstance ();
 		p.SetItemNum (2, 1);
-		int danshu = p._Nitrogen;
 
-		_danqi.text = danshu.ToString ();
+		_danqi.text = p._Nitrogen.ToString ();
 
 		pItemPanel.transform.localPosition = new Vector3 (0, -2000f, 0);
 		

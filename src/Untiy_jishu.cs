@@ -47,11 +47,9 @@ public class Untiy_jishu : MonoBehaviour {
 		if (Application.loadedLevelName != "Garage")
 			return;
 		
-		int danshu = p._Missile;
-		_daodan.text =danshu.ToString();
+		_daodan.text =p._Missile.ToString();
 		
-		int qishu = p._Nitrogen;
-		_danqi.text = qishu.ToString();
+		_danqi.text = p._Nitrogen.ToString();
 
 
 		_suo.transform.localScale = new Vector3(0,0,0);

@@ -13,9 +13,8 @@ public class Untiy_paodan : MonoBehaviour {
 		print ("购买导弹回调  成功！");
 		Player p = Player.GetInstance ();
 		p.SetItemNum (1, 1);
-		int danshu = p._Missile;
 
-		_daodan.text = danshu.ToString ();
+		_daodan.text = p._Missile.ToString ();
 		
 
 		pItemPanel.transform.localPosition = new Vector3 (0, -2000f, 0);

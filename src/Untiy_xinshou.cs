@@ -31,11 +31,9 @@ public class Untiy_xinshou : MonoBehaviour {
 		
 		p.SetItemNum(2,2);
 
-		int danshu = p._Missile;
-		_daodan.text =danshu.ToString();
+		_daodan.text =p._Missile.ToString();
 		
-		int qishu = p._Nitrogen;
-		_danqi.text = qishu.ToString();
+		_danqi.text = p._Nitrogen.ToString();
 
 		p.SetCarBool (1002);
 
