@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 16 and 25: the menu, the garage, its shops and purchases, and saved progress.</summary>
+/// <summary>The menu, the garage, its shops and purchases, and saved progress.</summary>
 public class GarageTests : GameTest
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 17 to 24: driving, speed lines, nitro and missiles, race end, hints, car controls, tutorial.</summary>
+/// <summary>Driving, speed lines, nitro and missiles, race end, hints, car controls, tutorial.</summary>
 public class RaceTests : GameTest
 {
 	[Fact]

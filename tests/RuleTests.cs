@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules of the game's own classes that were missing: save, wheels, nitro, missile, race end.</summary>
+/// <summary>The rules of the save, the wheels, nitro, missiles and the race's end.</summary>
 public class RuleTests : GameTest
 {
 	[Fact]

@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Three slips that gave a wrong result, and the free item buttons (job 15).</summary>
-public class SlipTests : GameTest
+/// <summary>The race's free item buttons, a car's grade stars and what the paid big pack grants.</summary>
+public class GrantAndGradeTests : GameTest
 {
 	[Fact]
 	public void TheNitroButtonGivesTwoNitroAndTheMissileButtonOneMissile()
